@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using Microsoft.Identity.Client;
 using System.Diagnostics;
 using System.IO;
@@ -14,7 +13,6 @@ namespace TestMFA_1
   {
     private Konfiguracja _konfiguracja;
     private bool _czTrwaWykonanie = false;
-    private readonly Dispatcher _dyspozytor = Dispatcher.CurrentDispatcher;
     /// <summary>
     /// Fixed file name in the user's roaming AppData folder, so every run reads and writes the same
     /// settings file.
@@ -189,8 +187,8 @@ namespace TestMFA_1
         return;
 
       _czTrwaWykonanie = true;
-      _dyspozytor.Invoke(() => _rezultatNapis.Text = string.Empty);
-      _dyspozytor.Invoke(() => Steruj());
+      Invoke(new Action(() => _rezultatNapis.Text = string.Empty));
+      Invoke(new Action(() => Steruj()));
 
       try
       {
@@ -211,7 +209,7 @@ namespace TestMFA_1
           rezultat = token;
         }
 
-        _dyspozytor.Invoke(() => _rezultatNapis.Text = rezultat);
+        Invoke(new Action(() => _rezultatNapis.Text = rezultat));
       }
       catch (Exception ex)
       {
@@ -222,7 +220,7 @@ namespace TestMFA_1
       finally
       {
         _czTrwaWykonanie = false;
-        _dyspozytor.Invoke(() => Steruj());
+        Invoke(new Action(() => Steruj()));
       }
     }
 
