@@ -102,12 +102,13 @@ namespace TestMFA_1
       _clientName.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.ClientName));
       _clientSecret.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.ClientSecret));
       // Only the confidential button is bound. The public button is in the same container, so
-      // checking it clears this one.
+      // checking it clears this one; it is checked below when the settings say public.
       _czyAplikacjaPoufna.DataBindings.Add("Checked", _konfiguracja, nameof(Konfiguracja.CzyAplikacjaPoufna));
       _instance.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.Instance));
       _redirectUri.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.RedirectUri));
       _scope.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.Scope));
       _tenantId.DataBindings.Add("Text", _konfiguracja, nameof(Konfiguracja.TenantId));
+      _czyAplikacjaPubliczna.Checked = !_konfiguracja.CzyAplikacjaPoufna;
 
       // The defaults go to the file, not to _konfiguracja. The restart makes OnLoad read them back
       // and rebind.
