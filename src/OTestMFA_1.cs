@@ -172,9 +172,17 @@ namespace TestMFA_1
       IConfidentialClientApplication app = ConfidentialClientApplicationBuilder.CreateWithApplicationOptions(options).WithRedirectUri(_konfiguracja.RedirectUri).WithClientSecret(_konfiguracja.ClientSecret).Build();
 
       var accounts = await app.GetAccountsAsync();
-      // Silent only, so no sign-in window appears. If no cached account fits, the call throws and
-      // the caller shows the error.
-      var result = await app.AcquireTokenSilent(new[] { _konfiguracja.Scope }, accounts.FirstOrDefault()).ExecuteAsync();
+      // No sign-in window appears. With no cached account, the app asks for its own token with the
+      // client secret; a failure there reaches the caller, which shows the error.
+      AuthenticationResult result;
+      try
+      {
+        result = await app.AcquireTokenSilent(new[] { _konfiguracja.Scope }, accounts.FirstOrDefault()).ExecuteAsync();
+      }
+      catch (MsalUiRequiredException)
+      {
+        result = await app.AcquireTokenForClient(new[] { _konfiguracja.Scope }).ExecuteAsync();
+      }
       return result.AccessToken;
     }
 

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -52,15 +55,23 @@ namespace TestMFA_1.Tests
     }
 
     [Theory]
-    [InlineData(true, "11111111-2222-3333-4444-555555555555", "No account or login hint was passed to the AcquireTokenSilent call.")]
+    [InlineData(true, "11111111-2222-3333-4444-555555555555", "Connection refused")]
     [InlineData(false, "", "No ClientId was specified.")]
     public void Test_zapisuje_wpisane_ustawienia_i_pokazuje_odpowiedz_MSAL(bool poufna, string clientId, string odpowiedz)
     {
+      // Instance na tym komputerze, na porcie, którego nikt nie słucha: prośba o token kończy się
+      // odmową połączenia.
+      var sluchacz = new TcpListener(IPAddress.Loopback, 0);
+      sluchacz.Start();
+      string instancja = $"https://localhost:{((IPEndPoint)sluchacz.LocalEndpoint).Port}/";
+      sluchacz.Stop();
+
       Uruchom(okno =>
       {
         okno.BeginInvoke(new Action(() =>
         {
           Pole<RadioButton>(okno, poufna ? "_czyAplikacjaPoufna" : "_czyAplikacjaPubliczna").PerformClick();
+          Wpisz(okno, "_instance", instancja);
           Wpisz(okno, "_clientId", clientId);
           Wpisz(okno, "_clientSecret", "sekret");
           Wpisz(okno, "_scope", "User.Read");
@@ -126,21 +137,34 @@ namespace TestMFA_1.Tests
     }
 
     /// <summary>
+    /// Jeden wątek okna na wszystkie testy: Mono oddaje dalszy ciąg po await wątkowi, w którym pętla
+    /// okna ruszyła pierwszy raz.
+    /// </summary>
+    private static readonly BlockingCollection<Action> _zadaniaWatkuOkna = new BlockingCollection<Action>();
+
+    static OknoTesty()
+    {
+      var watek = new Thread(() => { foreach (var zadanie in _zadaniaWatkuOkna.GetConsumingEnumerable()) zadanie(); }) { IsBackground = true };
+      watek.SetApartmentState(ApartmentState.STA);
+      watek.Start();
+    }
+
+    /// <summary>
     /// Uruchamia program jak przy starcie, w wątku okna, czeka aż okno po załadowaniu jest bezczynne
     /// i zamyka je po <paramref name="wTrakcie"/>.
     /// </summary>
     private static void Uruchom(Action<Form> wTrakcie)
     {
       var gotowe = new ManualResetEventSlim();
+      var zakonczone = new ManualResetEventSlim();
       EventHandler bezczynny = (s, e) => gotowe.Set();
-      var watek = new Thread(() =>
+      _zadaniaWatkuOkna.Add(() =>
       {
         Application.Idle += bezczynny;
         typeof(OTestMFA_1).Assembly.EntryPoint.Invoke(null, null);
         Application.Idle -= bezczynny;
-      }) { IsBackground = true };
-      watek.SetApartmentState(ApartmentState.STA);
-      watek.Start();
+        zakonczone.Set();
+      });
       Assert.True(gotowe.Wait(TimeSpan.FromMinutes(1)));
       Form okno = Application.OpenForms.OfType<OTestMFA_1>().Single();
       try
@@ -150,7 +174,7 @@ namespace TestMFA_1.Tests
       finally
       {
         okno.Invoke(new Action(okno.Close));
-        Assert.True(watek.Join(TimeSpan.FromMinutes(1)));
+        Assert.True(zakonczone.Wait(TimeSpan.FromMinutes(1)));
       }
     }
   }
