@@ -12,7 +12,7 @@ namespace TestMFA_1
   public class OTestMFA_1: Form
   {
     private Konfiguracja _konfiguracja;
-    private bool _czTrwaWykonanie = false;
+    private bool _czyTrwaWykonanie = false;
     /// <summary>
     /// Fixed file name in the user's roaming AppData folder, so every run reads and writes the same
     /// settings file.
@@ -192,10 +192,10 @@ namespace TestMFA_1
     /// </summary>
     private async Task GdyTestPrzyciskClick()
     {
-      if (_czTrwaWykonanie)
+      if (_czyTrwaWykonanie)
         return;
 
-      _czTrwaWykonanie = true;
+      _czyTrwaWykonanie = true;
       Invoke(new Action(() => _rezultatNapis.Text = string.Empty));
       Invoke(new Action(() => Steruj()));
 
@@ -228,7 +228,7 @@ namespace TestMFA_1
       }
       finally
       {
-        _czTrwaWykonanie = false;
+        _czyTrwaWykonanie = false;
         Invoke(new Action(() => Steruj()));
       }
     }
@@ -238,8 +238,8 @@ namespace TestMFA_1
     /// </summary>
     private void Steruj()
     {
-      _proszeCzekacNapis.Visible = _czTrwaWykonanie;
-      _testPrzycisk.Enabled = !_czTrwaWykonanie;
+      _proszeCzekacNapis.Visible = _czyTrwaWykonanie;
+      _testPrzycisk.Enabled = !_czyTrwaWykonanie;
     }
 
     /// <summary> 
