@@ -112,7 +112,7 @@ namespace TestMFA_1
 
       // The defaults go to the file, not to _konfiguracja. The restart makes OnLoad read them back
       // and rebind.
-      _domyslnePrzycisk.Click += (az, @as) =>
+      _domyslnePrzycisk.Click += (sender, args) =>
       {
         if (MessageBox.Show(this, "Czy na pewno chcesz przywrócić wartości domyślne?", "Odpowiedz na pytanie:", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
         {
@@ -121,14 +121,14 @@ namespace TestMFA_1
         }
       };
 
-      _testPrzycisk.Click += async (bd, @as) =>
+      _testPrzycisk.Click += async (sender, args) =>
       {
         await GdyTestPrzyciskClick();
       };
 
       // The binding writes on validation by default. Writing here makes a switch via the other
       // radio button reach _konfiguracja at once.
-      _czyAplikacjaPoufna.CheckedChanged += (bf, @as) =>
+      _czyAplikacjaPoufna.CheckedChanged += (sender, args) =>
       {
         _czyAplikacjaPoufna.DataBindings[0].WriteValue();
       };
