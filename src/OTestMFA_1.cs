@@ -205,17 +205,15 @@ namespace TestMFA_1
         // fails.
         _konfiguracja.ZapiszDoJSON(_plik);
 
-        string rezultat = string.Empty;
+        string rezultat;
 
         if (_konfiguracja.CzyAplikacjaPoufna)
         {
-          string token = await DajTokenMFA_aplikacja_poufna();
-          rezultat = token;
+          rezultat = await DajTokenMFA_aplikacja_poufna();
         }
         else
         {
-          string token = await DajTokenMFA_aplikacja_publiczna();
-          rezultat = token;
+          rezultat = await DajTokenMFA_aplikacja_publiczna();
         }
 
         Invoke(new Action(() => _rezultatNapis.Text = rezultat));
