@@ -48,6 +48,8 @@ namespace TestMFA_1 {
     }  // ZapiszDoJSON()
 
     /// <summary>Domyślne ustawienia konfiguracji.
+    /// Domyslna builds a new instance on every access and checks Debugger.IsAttached each time, so
+    /// its values depend on whether a debugger is attached at that moment.
     /// </summary>
     public static Konfiguracja Domyslna => new Konfiguracja {
       Audience = (Debugger.IsAttached)
@@ -65,10 +67,6 @@ namespace TestMFA_1 {
       Scope = "openid email",
     };
 
-    /// <summary>
-    /// Domyslna builds a new instance on every access and checks Debugger.IsAttached each time, so
-    /// its values depend on whether a debugger is attached at that moment.
-    /// </summary>
     public AadAuthorityAudience Audience { get; set; } = AadAuthorityAudience.None;
 
     /// <summary>ID utworzonej aplikacji w Azure AD.
